@@ -1,0 +1,7 @@
+namespace IXBERO.Core
+{
+	public class CIGDiamondPack
+	{
+		public bool CanPurchase;
+	}
+}

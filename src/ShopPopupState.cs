@@ -1,0 +1,9 @@
+public class ShopPopupState : State
+{
+	public string page;
+
+	public void GoToDiamondPacks()
+	{
+		page = "diamond_packs";
+	}
+}
