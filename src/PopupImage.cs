@@ -6,9 +6,4 @@ public class PopupImage : MonoBehaviour
 	/// The picture this popup shows; it stays null until something assigns it.
 	/// </summary>
 	public Sprite sprite;
-
-	public PopupImage()
-	{
-	}
-
 }
